@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Fetches the landscape banner image once per scene, and only when LoadAdverts.Landscape is set.
+/// </summary>
+[Serializable]
+public class ChangePNGLandscape : MonoBehaviour
+{
+    string url = "http://ads.example/Adverts/LandscapeAd.png";
+    public RawImage LandScapeButton;
+    public Texture2D Downloaded;
+    public WWW link;
+
+    void Start()
+    {
+       StartCoroutine(GetReady());       
+    }
+
+    public IEnumerator GetReady()
+    {
+        bool x = true;
+        // The 0.3 s wait lets every Start run first, including LoadAdverts.Start, which sets
+        // Landscape and clears GotLandScape.
+        yield return new WaitForSeconds(0.3f);
+
+        if (LoadAdverts.Landscape == x)
+        { 
+            WWW www = new WWW(url);
+            yield return www;
+            link = www;
+            // Downloaded must be assigned in the inspector; its contents are replaced by the
+            // decoded image.
+            www.LoadImageIntoTexture(Downloaded);
+            LinkGlobal.GotLandScape = true;
+        }
+    }
+
+    void Update()
+    {
+        bool x = true;
+        if (LinkGlobal.GotLandScape == x && LoadAdverts.Landscape == x)
+        {
+            LandScapeButton.texture = Downloaded;
+        }
+    }
+}
+
+[Serializable]
+public class ChangePNGPortrait : MonoBehaviour
+{
+    string url = "http://ads.example/Adverts/PortraitAd.png";
+    public RawImage LandScapeButton;
+    public Texture2D DownloadedP;
+    public WWW link;
+
+    void Start()
+    {
+        StartCoroutine(GetReady());
+    }
+
+    public IEnumerator GetReady()
+    {
+        bool x = true;
+        // Same 0.3 s wait as the landscape loader, here gated on LoadAdverts.Portrait.
+        yield return new WaitForSeconds(0.3f);
+
+        if (LoadAdverts.Portrait == x)
+        {
+            WWW www = new WWW(url);
+            yield return www;
+            link = www;
+            www.LoadImageIntoTexture(DownloadedP);
+            LinkGlobal.GotLandScape = true;
+        }
+    }
+
+    void Update()
+    {
+        bool x = true;
+        if (LinkGlobal.GotLandScape == x && LoadAdverts.Portrait == x)
+        {
+            LandScapeButton.texture = DownloadedP;
+        }
+    }
+}

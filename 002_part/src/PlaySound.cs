@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PlaySound : MonoBehaviour
+{
+
+	public virtual void Start ()
+	{
+		// A Level3 loss plays the clip twice, 0.2 seconds apart; other cases play once if sound is
+		// on.
+		if (Globals.levelpassed == 2 && Application.loadedLevelName == "Level3")
+			StartCoroutine (threecheck ());
+		else if (Globals.playsounds == 0)
+			GetComponent<AudioSource>().Play ();
+	}
+	
+	public virtual IEnumerator threecheck ()
+	{
+		yield return new WaitForSeconds (0.2f);
+		GetComponent<AudioSource>().Play ();
+		yield return new WaitForSeconds (0.2f);
+		GetComponent<AudioSource>().Play ();
+	}
+	
+}

@@ -1,0 +1,49 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Fifth star, waiting 2.3 seconds, 0.2 seconds after the fourth.
+/// </summary>
+public class StarL5 : MonoBehaviour {
+    public float speed = 0.2f; // speed multiplier
+    public GameObject ObjectB;
+    private float increment;
+    private Quaternion rotation;
+    public int Go;
+    public int onesound;
+
+    public virtual void Update(){
+    
+    // Hold starts once per frame until Go becomes 1; onesound keeps the sound single.
+    if(Go == 0) StartCoroutine(hold());
+    if(Go == 1) {
+
+    // With speed 0.2 the increment passes 1 after about 500 frames.
+    if(!(increment > 1))
+        increment+=speed/100;
+    transform.position = Vector3.Lerp(transform.position, ObjectB.transform.position, increment);
+
+   transform.Rotate(0,0,180 * Time.deltaTime * 2);
+
+    }
+
+}
+
+public virtual IEnumerator hold() {
+yield return new WaitForSeconds(2.3f);
+Go = 1;
+playonesound();
+}
+
+public virtual void playonesound(){
+if (onesound == 0){
+if (Globals.playsounds == 0) GetComponent<AudioSource>().Play();
+    onesound = 1;
+}
+}
+
+public virtual void Main() {
+ObjectB = GameObject.Find("Stars Here");
+}
+
+}

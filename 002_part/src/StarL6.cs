@@ -1,0 +1,49 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Sixth star, waiting 2.5 seconds before flying and spinning.
+/// </summary>
+public class StarL6 : MonoBehaviour {
+    public float speed = 0.2f; // speed multiplier
+    public GameObject ObjectB;
+    private float increment;
+    private Quaternion rotation;
+    public int Go;
+    public int onesound;
+    
+    public virtual void Update(){
+
+    // Go stays 0 during the wait, so hold restarts each frame; onesound makes the sound play once.
+    if(Go == 0) StartCoroutine(hold());
+    if(Go == 1) {
+
+    // Increment stops rising once past 1, and each later Lerp keeps the star on the target.
+    if(!(increment > 1))
+        increment+=speed/100;
+    transform.position = Vector3.Lerp(transform.position, ObjectB.transform.position, increment);
+
+   transform.Rotate(0,0,180 * Time.deltaTime * 2);
+
+    }
+    
+    
+}
+
+public virtual IEnumerator hold() {
+yield return new WaitForSeconds(2.5f);
+Go = 1;
+playonesound();
+}
+
+public virtual void playonesound(){
+if (onesound == 0){
+if (Globals.playsounds == 0) GetComponent<AudioSource>().Play();
+    onesound = 1;
+}
+}
+
+public virtual void Main() {
+ObjectB = GameObject.Find("Stars Here");
+}
+}

@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class adtime : MonoBehaviour
+{
+    void Start()
+    {
+        // First full ad after 30 s, then every 180 s while this object exists.
+        InvokeRepeating("YourFunctionName", 30, 180);
+    }
+
+    public void YourFunctionName()
+    {
+        GameObject ad = Instantiate (Resources.Load ("Sprites/fullad", typeof(GameObject))) as GameObject;
+    }
+}
