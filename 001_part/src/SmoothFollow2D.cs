@@ -5,6 +5,11 @@ using Object = UnityEngine.Object;
 [Serializable]
 public partial class SmoothFollow2D : MonoBehaviour
 {
+    public Transform target;
+    public float smoothTime;
+    private Transform thisTransform;
+    private Vector2 velocity;
+
     public SmoothFollow2D()
     {
         // Roughly the seconds taken to catch the target.

@@ -25,10 +25,10 @@ public class Gas : MonoBehaviour
 	{
 		// The pedal rises while the button is held and is capped near 15.
 		if (Globals.pedal <= 15 && Gaspress == 1)
-			Globals.pedal = ((int)(Globals.pedal + 0.2f));
+			Globals.pedal = Globals.pedal + 0.2f;
 		
 		// The pedal falls back while the button is released and stops near zero.
 		if (Globals.pedal >= 0 && Gaspress == 0)
-			Globals.pedal = ((int)(Globals.pedal - 0.2f));
+			Globals.pedal = Globals.pedal - 0.2f;
 	}
 }

@@ -1,0 +1,47 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in and the game's shared state are static.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Puts in a scene's objects as the engine would load them.</summary>
+static class Scene
+{
+    /// <summary>Starts afresh in the named scene with a main camera at (0, 0, -10).</summary>
+    public static void Load(string level)
+    {
+        EngineHost.Reset();
+        foreach (var type in new[] { typeof(Globals), typeof(LinkGlobal), typeof(LoadAdverts) })
+            foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        typeof(Globals).TypeInitializer.Invoke(null, null);
+        Application.LoadLevel(level);
+        var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        camera.AddComponent<Camera>();
+        camera.transform.position = new Vector3(0, 0, -10);
+    }
+
+    /// <summary>An object at (x, y) with a box collider, an audio source and T.</summary>
+    public static T Add<T>(string name, float x = 0, float y = 0, string tag = "Untagged") where T : Component, new()
+    {
+        var thing = new GameObject(name) { tag = tag };
+        thing.transform.position = new Vector3(x, y, 0);
+        thing.AddComponent<BoxCollider>();
+        thing.AddComponent<AudioSource>();
+        return thing.AddComponent<T>();
+    }
+
+    /// <summary>Presses the mouse over the object and keeps it held.</summary>
+    public static void Hold(Component target)
+    {
+        EngineHost.MoveMouse(Camera.main.WorldToScreenPoint(target.transform.position));
+        EngineHost.MouseDown();
+        EngineHost.Step();
+    }
+
+    public static void Click(Component target) => EngineHost.Click(target.gameObject);
+
+    public static bool Has(string name) => GameObject.Find(name) != null;
+}
