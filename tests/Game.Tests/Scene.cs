@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -16,7 +17,8 @@ static class Scene
         foreach (var type in new[] { typeof(Globals), typeof(LinkGlobal), typeof(LoadAdverts) })
             foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
                 field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-        typeof(Globals).TypeInitializer.Invoke(null, null);
+        // Globals' static constructor gives the starting values; run it again.
+        unsafe { ((delegate*<void>)typeof(Globals).TypeInitializer.MethodHandle.GetFunctionPointer())(); }
         Application.LoadLevel(level);
         var camera = new GameObject("Main Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();
@@ -33,6 +35,13 @@ static class Scene
         return thing.AddComponent<T>();
     }
 
+    /// <summary>Add&lt;T&gt; for a game class named at run time, such as P1 to P9.</summary>
+    public static Component Add(string type, string name, float x = 0, float y = 0, string tag = "Untagged")
+    {
+        var add = typeof(Scene).GetMethods().Single(m => m.IsGenericMethodDefinition);
+        return (Component)add.MakeGenericMethod(typeof(Globals).Assembly.GetType(type)).Invoke(null, new object[] { name, x, y, tag });
+    }
+
     /// <summary>Presses the mouse over the object and keeps it held.</summary>
     public static void Hold(Component target)
     {
@@ -42,6 +51,12 @@ static class Scene
     }
 
     public static void Click(Component target) => EngineHost.Click(target.gameObject);
+
+    public static void Escape()
+    {
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step();
+    }
 
     public static bool Has(string name) => GameObject.Find(name) != null;
 }
