@@ -26,8 +26,6 @@ namespace UnityEngine
             t = Math.Clamp(t, 0f, 1f);
             return a + (b - a) * t;
         }
-
-        public override string ToString() => $"({x:0.###}, {y:0.###}, {z:0.###})";
     }
 
     public struct Vector2
@@ -49,7 +47,7 @@ namespace UnityEngine
         /// <summary>Critically damped ease towards target over about smoothTime seconds.</summary>
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            var omega = 2f / Math.Max(0.0001f, smoothTime);
+            var omega = 2f / smoothTime;
             var x = omega * Time.deltaTime;
             var decay = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
             var change = current - target;
