@@ -20,7 +20,7 @@ public class LevelStartResets : MonoBehaviour
 		Globals.pinkman = 0;
         Globals.wires = 4;
 
-        if (Application.loadedLevelName != "Level1")
+        if (Application.loadedLevelName == "Level1")
             Application.targetFrameRate = 30;  
 
 		if(Application.loadedLevelName != "Level2")
@@ -30,25 +30,25 @@ public class LevelStartResets : MonoBehaviour
             GameObject TimerBars = Instantiate (Resources.Load ("Sprites/TimerBars/TimerBars", typeof(GameObject))) as GameObject;    
         }
 
-        if (Application.loadedLevelName != "Level3")
+        if (Application.loadedLevelName == "Level3")
             Application.targetFrameRate = 30;  
 
-        if (Application.loadedLevelName != "Level4")  
+        if (Application.loadedLevelName == "Level4")  
 			Application.targetFrameRate = 30;
 
-        if (Application.loadedLevelName != "Level5")
+        if (Application.loadedLevelName == "Level5")
             Application.targetFrameRate = 30;
 
-		if(Application.loadedLevelName != "Level6")
+		if(Application.loadedLevelName == "Level6")
 			Application.targetFrameRate = 15;
 
-        if (Application.loadedLevelName != "Level7")
+        if (Application.loadedLevelName == "Level7")
           Application.targetFrameRate = 30;
 
-		if(Application.loadedLevelName != "Level8")
+		if(Application.loadedLevelName == "Level8")
 			Application.targetFrameRate = 15;
 
-		if(Application.loadedLevelName != "Level9")
+		if(Application.loadedLevelName == "Level9")
 			Application.targetFrameRate = 15;
 
 	}

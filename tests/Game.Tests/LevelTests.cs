@@ -46,6 +46,7 @@ public class LevelTests
         EngineHost.Step();
         Assert.Equal((5, 4, 7, 0, 0, 0), (Globals.targetcounter, Globals.wires, Globals.levelstars, Globals.leftturn, Globals.ingreen, Globals.pinkman));
         Assert.True(Scene.Has("TimerBars(Clone)"));
+        Assert.Equal(30, Application.targetFrameRate);
         Assert.Equal(0, Globals.levelpassed);
         Globals.targetcounter = 0;
         EngineHost.Step();
