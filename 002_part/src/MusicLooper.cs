@@ -34,7 +34,10 @@ public class MusicLooper : MonoBehaviour
 		}
 		
 		// This stops playback once music has been toggled off.
-		if (Globals.playmusic == 1 && Globals.musicisplaying == 1) GetComponent<AudioSource>().Stop ();
+		if (Globals.playmusic == 1 && Globals.musicisplaying == 1) {
+			Globals.musicisplaying = 0;
+			GetComponent<AudioSource>().Stop ();
+		}
 	}
 	
 }

@@ -7,9 +7,9 @@ public class PlaySound : MonoBehaviour
 
 	public virtual void Start ()
 	{
-		// A Level3 loss plays the clip twice, 0.2 seconds apart; other cases play once if sound is
-		// on.
-		if (Globals.levelpassed == 2 && Application.loadedLevelName == "Level3")
+		// With sound on, a Level3 loss plays the clip twice, 0.2 seconds apart; other cases play
+		// once.
+		if (Globals.playsounds == 0 && Globals.levelpassed == 2 && Application.loadedLevelName == "Level3")
 			StartCoroutine (threecheck ());
 		else if (Globals.playsounds == 0)
 			GetComponent<AudioSource>().Play ();
