@@ -14,6 +14,7 @@ public class MidGameScores : MonoBehaviour
 	/// </summary>
 	public float PrefsRank = -7;
 	public int randomlevel;
+	bool nextlevelstarted;
 	public void Start()
 	{
 		Application.targetFrameRate = 30;
@@ -30,8 +31,8 @@ public class MidGameScores : MonoBehaviour
 			// Integer Random.Range excludes the upper bound, so the bonus is 1 to 7, matching the
 			// seven bonus star sprites.
 			Globals.bonusscore = Random.Range(1, 8);
-			// BonusStars starts NextLevel itself whenever lives remain, so on a passed level
-			// NextLevel can be started here and again by the life-lost branches below.
+			// BonusStars starts NextLevel itself whenever lives remain; the life-lost branches below
+			// may start it again, and only the first start runs.
 			BonusStars();
 		}
 		
@@ -284,6 +285,8 @@ public class MidGameScores : MonoBehaviour
 	
 	public IEnumerator NextLevel()
 	{
+		if(nextlevelstarted) yield break;
+		nextlevelstarted = true;
 		// Cleared first so the next visit to this screen shows no bonus stars unless the level
 		// just played sets it again.
 		Globals.levelpassed = 0;
