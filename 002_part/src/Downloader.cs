@@ -31,6 +31,8 @@ public class ChangePNGLandscape : MonoBehaviour
             WWW www = new WWW(url);
             yield return www;
             link = www;
+            // A failed request leaves the texture and the banner flag as they were.
+            if (www.error != null) yield break;
             // Downloaded must be assigned in the inspector; its contents are replaced by the
             // decoded image.
             www.LoadImageIntoTexture(Downloaded);
@@ -72,6 +74,7 @@ public class ChangePNGPortrait : MonoBehaviour
             WWW www = new WWW(url);
             yield return www;
             link = www;
+            if (www.error != null) yield break;
             www.LoadImageIntoTexture(DownloadedP);
             LinkGlobal.GotLandScape = true;
         }

@@ -18,9 +18,10 @@ public class GooglePlayLink : MonoBehaviour
        
         yield return new WaitForSeconds(0.3f);
         // The response body is the banner's store link; GotURL is raised once the request
-        // finishes.
+        // succeeds.
         WWW linker = new WWW(url);
         yield return linker;
+        if (linker.error != null) yield break;
         LinkGlobal.GotURL = true;
         link = linker;
         Debug.Log(linker.text);

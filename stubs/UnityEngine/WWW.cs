@@ -28,6 +28,16 @@ namespace UnityEngine
         /// <summary>The body, or empty when the download failed.</summary>
         public string text => Encoding.UTF8.GetString(Bytes);
 
+        /// <summary>Null, or why the download failed.</summary>
+        public string error
+        {
+            get
+            {
+                Wait();
+                return download.IsCompletedSuccessfully ? null : download.Exception?.GetBaseException().Message ?? "timed out";
+            }
+        }
+
         /// <summary>Gives the texture the image's bytes and its PNG size; a failed download leaves it as it was.</summary>
         public void LoadImageIntoTexture(Texture2D tex)
         {
