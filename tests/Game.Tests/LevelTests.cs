@@ -111,8 +111,8 @@ public class LevelTests
         target.TargetAnim = target.gameObject.AddComponent<tk2dSpriteAnimator>();
         EngineHost.Step();
         Globals.targetcounter = 1;
-        Scene.Add<q>("BulletHole(Clone)", 3, 0, "Bullet");
-        Scene.Add<q>("BulletHole(Clone)", 3.2f, 0, "Bullet");
+        Scene.Add<KillHole>("BulletHole(Clone)", 3, 0, "Bullet");
+        Scene.Add<KillHole>("BulletHole(Clone)", 3.2f, 0, "Bullet");
         EngineHost.Step();
         Assert.Equal(("1", 1, 0), (target.TargetAnim.clip, target.GetComponent<AudioSource>().playCount, Globals.targetcounter));
         EngineHost.Step();

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public class q : MonoBehaviour
+public class KillHole : MonoBehaviour
 {
 	public virtual void Update ()
 	{
