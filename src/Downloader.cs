@@ -21,12 +21,11 @@ public class ChangePNGLandscape : MonoBehaviour
 
     public IEnumerator GetReady()
     {
-        bool x = true;
         // The 0.3 s wait lets every Start run first, including LoadAdverts.Start, which sets
         // Landscape and clears GotLandScape.
         yield return new WaitForSeconds(0.3f);
 
-        if (LoadAdverts.Landscape == x)
+        if (LoadAdverts.Landscape)
         { 
             WWW www = new WWW(url);
             yield return www;
@@ -42,8 +41,7 @@ public class ChangePNGLandscape : MonoBehaviour
 
     void Update()
     {
-        bool x = true;
-        if (LinkGlobal.GotLandScape == x && LoadAdverts.Landscape == x)
+        if (LinkGlobal.GotLandScape && LoadAdverts.Landscape)
         {
             LandScapeButton.texture = Downloaded;
         }
@@ -65,11 +63,10 @@ public class ChangePNGPortrait : MonoBehaviour
 
     public IEnumerator GetReady()
     {
-        bool x = true;
         // Same 0.3 s wait as the landscape loader, here gated on LoadAdverts.Portrait.
         yield return new WaitForSeconds(0.3f);
 
-        if (LoadAdverts.Portrait == x)
+        if (LoadAdverts.Portrait)
         {
             WWW www = new WWW(url);
             yield return www;
@@ -82,8 +79,7 @@ public class ChangePNGPortrait : MonoBehaviour
 
     void Update()
     {
-        bool x = true;
-        if (LinkGlobal.GotLandScape == x && LoadAdverts.Portrait == x)
+        if (LinkGlobal.GotLandScape && LoadAdverts.Portrait)
         {
             LandScapeButton.texture = DownloadedP;
         }

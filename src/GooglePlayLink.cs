@@ -29,9 +29,8 @@ public class GooglePlayLink : MonoBehaviour
 
     void OnMouseDown()
     {
-         bool x = true;
         // Nothing opens until both the link and the banner image have arrived.
-        if (LinkGlobal.GotURL == x && LinkGlobal.GotLandScape == x)
+        if (LinkGlobal.GotURL && LinkGlobal.GotLandScape)
         {
             string text = link.text;
             Uri target;

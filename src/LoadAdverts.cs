@@ -26,14 +26,12 @@ public class LoadAdverts : MonoBehaviour
 
     void Start()
     {
-		bool x = true;
-
-        if  (IsLandscape == x)
+        if  (IsLandscape)
         Landscape = true;
         if (IsLandscape == false)
         Landscape = false;
 
-        if  (IsPortrait == x)
+        if  (IsPortrait)
         Portrait = true;
         if (IsPortrait == false)
         Portrait = false;
@@ -68,11 +66,9 @@ public class LoadAdverts : MonoBehaviour
 
     void Update()
     {
-        bool x = true;
-
         // Needs exactly one orientation selected. Re-activates the banner every frame until it is
         // closed.
-        if (open == 1 && IsLandscape == x && IsPortrait == false && LinkGlobal.GotLandScape == x && LinkGlobal.GotURL == x && LinkGlobal.AdClosed == false)
+        if (open == 1 && IsLandscape && IsPortrait == false && LinkGlobal.GotLandScape && LinkGlobal.GotURL && LinkGlobal.AdClosed == false)
         {
             LandscapeAd.SetActive(true);
             LandscapeAd.GetComponent<RawImage>().enabled = true;
@@ -81,7 +77,7 @@ public class LoadAdverts : MonoBehaviour
         }
 
         // Also waits on GotLandScape, the flag ChangePNGPortrait raises.
-        if (open == 1 && IsLandscape == false && IsPortrait == x && LinkGlobal.GotLandScape == x && LinkGlobal.GotURL == x && LinkGlobal.AdClosed == false)
+        if (open == 1 && IsLandscape == false && IsPortrait && LinkGlobal.GotLandScape && LinkGlobal.GotURL && LinkGlobal.AdClosed == false)
         {
             PortraitAd.SetActive(true);
 			PortraitClose.GetComponent<Image>().enabled = true;
