@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Linq;
 
 [System.Serializable]
 public class MusicLooper : MonoBehaviour
@@ -9,7 +8,7 @@ public class MusicLooper : MonoBehaviour
 	{
 		// Only one tagged Music object should survive across scenes, so any extra copy is
 		// destroyed.
-		if (System.Linq.Enumerable.Count(GameObject.FindGameObjectsWithTag("Music")) > 1)
+		if (GameObject.FindGameObjectsWithTag("Music").Length > 1)
 			Destroy(gameObject);
 		
 		DontDestroyOnLoad(transform.gameObject);

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public partial class SmoothFollow2D : MonoBehaviour
@@ -24,23 +23,23 @@ public partial class SmoothFollow2D : MonoBehaviour
     public virtual void Update()
     {
         // SmoothDamp updates velocity.x through ref, keeping easing continuous across frames.
-        var temp = Mathf.SmoothDamp(
+        var x = Mathf.SmoothDamp(
         thisTransform.position.x, 
         target.position.x,
         ref velocity.x, 
         smoothTime);
         // position is a struct copy; change it, then assign back.
         var position = thisTransform.position;
-        position.x = temp;
+        position.x = x;
         thisTransform.position = position;
-        var temp3 = Mathf.SmoothDamp(
+        var y = Mathf.SmoothDamp(
         thisTransform.position.y, 
         target.position.y,
         ref velocity.y, 
         smoothTime);
-        var position2 = thisTransform.position;
-        position2.y = temp3;
-        thisTransform.position = position2;
+        position = thisTransform.position;
+        position.y = y;
+        thisTransform.position = position;
     }
     
     public virtual void Main()
