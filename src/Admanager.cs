@@ -20,7 +20,7 @@ public class Admanager : MonoBehaviour
 
         if (Globals.adcounter == 2 && Globals.adsremoved == 0)
         { 
-            GameObject Bug = Instantiate (Resources.Load ("Sprites/Fullad", typeof(GameObject))) as GameObject;
+            GameObject ad = Instantiate (Resources.Load ("Sprites/Fullad", typeof(GameObject))) as GameObject;
             Globals.adcounter = 0;
         }
     }

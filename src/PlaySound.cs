@@ -10,12 +10,12 @@ public class PlaySound : MonoBehaviour
 		// With sound on, a Level3 loss plays the clip twice, 0.2 seconds apart; other cases play
 		// once.
 		if (Globals.playsounds == 0 && Globals.levelpassed == 2 && Application.loadedLevelName == "Level3")
-			StartCoroutine (threecheck ());
+			StartCoroutine (PlayTwice ());
 		else if (Globals.playsounds == 0)
 			GetComponent<AudioSource>().Play ();
 	}
 	
-	public virtual IEnumerator threecheck ()
+	public virtual IEnumerator PlayTwice ()
 	{
 		yield return new WaitForSeconds (0.2f);
 		GetComponent<AudioSource>().Play ();

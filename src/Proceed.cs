@@ -7,10 +7,10 @@ public class Proceed : MonoBehaviour
 	
 	public virtual void Awake ()
 	{
-		StartCoroutine (kill ());
+		StartCoroutine (LoadRanking ());
 	}
 	
-	public virtual IEnumerator kill ()
+	public virtual IEnumerator LoadRanking ()
 	{
 		// The Ranking scene loads after a 1.8-second result delay.
 		yield return new WaitForSeconds (1.8f);
